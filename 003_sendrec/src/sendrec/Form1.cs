@@ -1,7 +1,46 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using static global;
 
 namespace sendrec {
+    // the main window
+    public partial class Form1 : Form {
+        public Form1()
+        {
+            InitializeComponent();
+            // the checks in sct_handling look the logs up in this list
+            lock (global.logdata_lock)
+            {
+                global.init_logdata();
+            }
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            List<posinforsz_st> cpos = new List<posinforsz_st>();
+            posinforsz_st pos = new posinforsz_st();
+            pos.control = button1;
+            pos.d = 0;
+            pos.x = button1.Left;
+            pos.y = button1.Top;
+            pos.width = button1.Width;
+            pos.height = button1.Height;
+            cpos.Add(pos);
+            dlginforsz_st dlginfo = new dlginforsz_st();
+            dlginfo.width = Width;
+            dlginfo.height = Height;
+            // no sizes are stored, so the last sizes stay zero
+            float cur_scale;
+            eimgv.global.adjust_size_2(this, null, new last_sizes_st(), null, dlginfo, cpos, out cur_scale);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            global.close_this_application();
+        }
+    }
+
     // forwarded windows messages
     public struct copydatastruct {  // params from client program to this app:
         /// <summary>

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace sendrec {
+    public class Form8 : Form {
+    }
+}
