@@ -23,7 +23,6 @@ namespace sendrec {
             pos.control = button1;
             pos.d = 0;
             pos.x = button1.Left;
-            pos.y = button1.Top;
             pos.width = button1.Width;
             pos.height = button1.Height;
             cpos.Add(pos);
