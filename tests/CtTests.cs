@@ -105,6 +105,11 @@ public class CtTests
         int ok, notok;
         check(false, out ok, out notok);
         Assert.Equal(2, ok);
+        // a window that starts two hours before NotAfter takes the certificate
+        init_logs();
+        set_log(0, l => { l.start_inclusive = DateTime.Parse("2027-02-28T22:00:00Z"); return l; });
+        check(false, out ok, out notok);
+        Assert.Equal(2, ok);
     }
 
     [Fact]

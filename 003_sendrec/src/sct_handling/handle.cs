@@ -1724,7 +1724,7 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 						{
 							// The log window is compared against the certificate's NotAfter, not
 							// the SCT timestamp.
-							DateTime time_cert = cert.NotAfter.ToUniversalTime();
+							DateTime time_cert = cert.NotAfter;
 							if (!verifme[loopi].is_readonly)
 							{
 								if ((time_cert < verifme[loopi].start_inclusive) || (time_cert >= verifme[loopi].end_exclusive))
