@@ -66,6 +66,7 @@ public class CtTests
         return verif_me;
     }
 
+    // the second SCT's signature has an r that DER encodes in fewer than 32 bytes
     [Fact]
     public void embedded_scts_of_known_logs_verify()
     {

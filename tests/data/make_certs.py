@@ -32,20 +32,20 @@ plain = leaf_builder().sign(ca_key, hashes.SHA256())
 tbs = plain.tbs_certificate_bytes
 issuer_key_hash = hashlib.sha256(spki(ca)).digest()
 
-def sct(log_key, timestamp):
+def sct(log_key, timestamp, short_r):
     signed = (b"\x00\x00" + struct.pack(">Q", timestamp) + b"\x00\x01" + issuer_key_hash
               + len(tbs).to_bytes(3, "big") + tbs + b"\x00\x00")
-    while True:  # the program takes r and s of 32 bytes, or 33 with a sign byte
+    while True:  # with short_r, r is DER-encoded in fewer than 32 bytes (a leading zero byte)
         sig = log_key.sign(signed, ec.ECDSA(hashes.SHA256()))
         r, s = utils.decode_dss_signature(sig)
-        if r.bit_length() > 248 and s.bit_length() > 248:
+        if (r.bit_length() < 248) == short_r and s.bit_length() > 248:
             break
     body = (b"\x00" + hashlib.sha256(spki(log_key)).digest() + struct.pack(">Q", timestamp)
             + b"\x00\x00" + b"\x04\x03" + struct.pack(">H", len(sig)) + sig)
     return struct.pack(">H", len(body)) + body
 
 logs = [ec.generate_private_key(ec.SECP256R1()) for _ in range(2)]
-scts = b"".join(sct(k, 1788000000000 + i) for i, k in enumerate(logs))
+scts = b"".join(sct(k, 1788000000000 + i, i == 1) for i, k in enumerate(logs))
 tls_list = struct.pack(">H", len(scts)) + scts
 assert 127 < len(tls_list) < 256
 ext_value = b"\x04\x81" + bytes([len(tls_list)]) + tls_list

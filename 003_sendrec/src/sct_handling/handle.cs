@@ -1490,17 +1490,17 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			}
 			pos++;
 			get_length_info(b, pos, out len_num, out r1_len);
-			// Each integer must be 32 bytes, or 33 with a leading sign-padding zero that is
-			// skipped. A shorter integer, such as one with leading zeros stripped, is rejected
-			// rather than left-padded.
+			// Each integer takes at most 32 bytes, or 33 with a leading sign-padding zero that is
+			// skipped. A shorter integer, whose leading zero bytes DER drops, is left-padded with
+			// zeros.
 			if (len_num == -1)
 			{
 				return false;
 			}
 			pos = pos + len_num;
-			if (r1_len == 32)
+			if (r1_len <= 32)
 			{
-				Array.Copy(b, pos, rs, 0, 32);
+				Array.Copy(b, pos, rs, 32 - r1_len, r1_len);
 			}
 			else if (r1_len == 33)
 			{
@@ -1523,9 +1523,9 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return false;
 			}
 			pos = pos + len_num;
-			if (r2_len == 32)
+			if (r2_len <= 32)
 			{
-				Array.Copy(b, pos, rs, 32, 32);
+				Array.Copy(b, pos, rs, 64 - r2_len, r2_len);
 			}
 			else if (r2_len == 33)
 			{
