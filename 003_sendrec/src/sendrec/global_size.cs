@@ -61,6 +61,7 @@ namespace sendrec
             var mfont = new System.Drawing.Font("Verdana", fsize);
             frm.Font = mfont;
             var vfont = new System.Drawing.Font("Verdana", fsize);
+            vfont.Dispose();
             
             int newwidth;
             int newheight;
