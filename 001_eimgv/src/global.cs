@@ -744,9 +744,8 @@ namespace eimgv
 						// this scale is expected to share that size.
 						xi.ImageSize=img.Size;
 					}
-					// The stream is closed after FromStream while the image is still used; the
-					// image list copies it when added.
-					ms.Close();
+					// The stream stays open while the image lives: GDI+ reads it again when the
+					// image list draws the image, which may be after this method returns.
 					xi.Images.Add(img);
 					wantvar=xi.Images.Count-1;
 					if (ext2ind_ok==false)
