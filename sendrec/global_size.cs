@@ -39,7 +39,7 @@ namespace sendrec
                         dlginforsz_st dlginfo, List<posinforsz_st> cpos, out float cur_scale)
         {
             int i;
-            int db;
+            int pixels;
             // GetDpiForWindow returns the window's DPI; 96 is the 100% baseline, so 144 gives a
             // scale of 1.5.
             var scaling = (float)global_size.GetDpiForWindow(frm.Handle);
@@ -49,19 +49,15 @@ namespace sendrec
             if (scaling == 96)
                 scale = get_rect_scaling(frm);
             else
-                scale = (float)scaling / 96;
+                scale = scaling / 96;
             // The user's own scale multiplies the system scale, so 1.5 with a user scale of 1.2
             // gives 1.8.
             if (global.user_scales )
                 scale *= global.myscale;
-            var  myscale = scale;
-            cur_scale = myscale;
+            cur_scale = scale;
             // Font size is scale times 12 points, rounded: a scale of 1.5 gives 18.
-            var fsize = (int)Math.Round((float)myscale * 120 / 10);
-            var mfont = new System.Drawing.Font("Verdana", fsize);
-            frm.Font = mfont;
-            var vfont = new System.Drawing.Font("Verdana", fsize);
-            vfont.Dispose();
+            var fsize = (int)Math.Round(scale * 120 / 10);
+            frm.Font = new System.Drawing.Font("Verdana", fsize);
             
             int newwidth;
             int newheight;
@@ -69,8 +65,8 @@ namespace sendrec
             // is scaled.
             if (lastsizes.width == 0)
             {
-                newwidth = (int)Math.Floor((float)(scale * dlginfo.width));
-                newheight = (int)Math.Floor((float)(scale * dlginfo.height));
+                newwidth = (int)Math.Floor(scale * dlginfo.width);
+                newheight = (int)Math.Floor(scale * dlginfo.height);
             }
             else
             {
@@ -83,42 +79,42 @@ namespace sendrec
                 }
                 else
                 {
-                    newwidth = (int)Math.Floor((float)(scale * lastsizes.norm_wsize));
-                    newheight = (int)Math.Floor((float)(scale * lastsizes.norm_hsize));
+                    newwidth = (int)Math.Floor(scale * lastsizes.norm_wsize);
+                    newheight = (int)Math.Floor(scale * lastsizes.norm_hsize);
                 }
             }
             frm.Width = newwidth;
             frm.Height = newheight;
-            int a;
-            int b;
-            int g1 = 0;
+            int ytop;
+            int n_cpos;
+            int ncycles = 0;
             // The first pass sizes and places controls and then fits the form to them; a second
-            // pass only re-places controls at their current sizes, since g1 is then nonzero, and
-            // always ends the loop.
+            // pass only re-places controls at their current sizes, since ncycles is then nonzero,
+            // and always ends the loop.
             while (true)
             {
-                int nx = 8;
-                a = 0;
+                int label_offset = 8;
+                ytop = 0;
                 int maxright = 0;
                 int maxbottom = 0;
-                int g2;
+                int right_edge;
                 // Before the first control the running right edge starts at 6, so a d of 1 on the
                 // first control lands near the left side.
-                g2 = nx - 2;
-                int lmargin = (int)Math.Floor((float)(scale*4));
-                int tmargin = (int)Math.Floor((float)(scale*6));
-                int gi = 4;
-                for (b = cpos.Count, i = 0; i < b; i++)
+                right_edge = label_offset - 2;
+                int lmargin = (int)Math.Floor(scale*4);
+                int tmargin = (int)Math.Floor(scale*6);
+                int menu_top = 4;
+                for (n_cpos = cpos.Count, i = 0; i < n_cpos; i++)
                 {
                     if (lastsizes.width == 0)
                     {
-                        newwidth = (int)Math.Floor((float)(scale * cpos[i].width));
-                        newheight = (int)Math.Floor((float)(scale * cpos[i].height));
+                        newwidth = (int)Math.Floor(scale * cpos[i].width);
+                        newheight = (int)Math.Floor(scale * cpos[i].height);
 
                     }
                     else
                     {
-                        if (g1 == 0)
+                        if (ncycles == 0)
                         {
                             if (cur_scale == lastsizes.scale)
                             {
@@ -134,8 +130,8 @@ namespace sendrec
                                     // user-resized size converted through the old scale.
                                     if (cpos[i].control is Button || cpos[i].control is CheckBox)
                                     {
-                                        newwidth = (int)Math.Floor((float)(scale * cpos[i].width));
-                                        newheight = (int)Math.Floor((float)(scale * cpos[i].height));
+                                        newwidth = (int)Math.Floor(scale * cpos[i].width);
+                                        newheight = (int)Math.Floor(scale * cpos[i].height);
                                     }
                                     else
                                     {
@@ -158,95 +154,91 @@ namespace sendrec
                     // stretches down to the lowest bottom.
                     if (cpos[i].d == 0)
                     {
-                        db = (int)Math.Floor((float)(scale * cpos[i].x));
-                        cpos[i].control.Left = db;
+                        pixels = (int)Math.Floor(scale * cpos[i].x);
+                        cpos[i].control.Left = pixels;
                         if (i > 0)
                             cpos[i].control.Top = maxbottom + tmargin;
                         else
-                            cpos[i].control.Top = gi;
+                            cpos[i].control.Top = menu_top;
                     }
-                    else
-                        if (cpos[i].d == 1)
-                        {
-                            cpos[i].control.Top = a;
-                            cpos[i].control.Left = g2 + lmargin;
-                        }
-                        else
-                            if (cpos[i].d == 10)
-                            {
-                                cpos[i].control.Top = a;
-                                cpos[i].control.Left = g2 + lmargin;
-                                newheight = maxbottom - cpos[i].control.Top;
-                            }
-                            else
-                                if (cpos[i].d == 2)
-                                {
-                                 // Rules 2 and 3 read the entry before, so they must never be the
-                                 // first entry in cpos.
-                                 cpos[i].control.Top = (int)cpos[i - 1].control.Bottom + tmargin;
-                                cpos[i].control.Left = (int)cpos[i - 1].control.Left;
-                                     newheight = maxbottom - cpos[i].control.Top;
-                            }
-                            else
-                                    if (cpos[i].d == 3)
-                                    {
-                                cpos[i].control.Top = (int)cpos[i - 1].control.Bottom + tmargin;
-                                cpos[i].control.Left = (int)cpos[i - 1].control.Left;
-                            }
+                    else if (cpos[i].d == 1)
+                    {
+                        cpos[i].control.Top = ytop;
+                        cpos[i].control.Left = right_edge + lmargin;
+                    }
+                    else if (cpos[i].d == 10)
+                    {
+                        cpos[i].control.Top = ytop;
+                        cpos[i].control.Left = right_edge + lmargin;
+                        newheight = maxbottom - cpos[i].control.Top;
+                    }
+                    else if (cpos[i].d == 2)
+                    {
+                        // Rules 2 and 3 read the entry before, so they must never be the
+                        // first entry in cpos.
+                        cpos[i].control.Top = cpos[i - 1].control.Bottom + tmargin;
+                        cpos[i].control.Left = cpos[i - 1].control.Left;
+                        newheight = maxbottom - cpos[i].control.Top;
+                    }
+                    else if (cpos[i].d == 3)
+                    {
+                        cpos[i].control.Top = cpos[i - 1].control.Bottom + tmargin;
+                        cpos[i].control.Left = cpos[i - 1].control.Left;
+                    }
 
                     cpos[i].control.Width = newwidth;
                     cpos[i].control.Height = newheight;
 
                     // The right edge and top are kept for the next control's rule 1 or 10, and the
                     // largest right and bottom give the content extent.
-                    g2 = cpos[i].control.Right;
-                    if (g2 > maxright)
-                        maxright = g2;
+                    right_edge = cpos[i].control.Right;
+                    if (right_edge > maxright)
+                        maxright = right_edge;
                    
-                    a = cpos[i].control.Top;
+                    ytop = cpos[i].control.Top;
                     if (cpos[i].control.Bottom > maxbottom)
                         maxbottom = cpos[i].control.Bottom;
                 }
-                bool an = false;
-                if (g1 == 0)
+                bool changed = false;
+                if (ncycles == 0)
                 {
                     // The form's outer size is changed by the client-area shortfall or excess, so
                     // the borders and caption stay as they are and the client area ends one margin
                     // past the content.
                     if (frm.ClientSize.Width < maxright + lmargin)
                     {
-                        db = maxright + lmargin - frm.ClientSize.Width;
-                        frm.Width = frm.Width + db;
-                        an = true;
+                        pixels = maxright + lmargin - frm.ClientSize.Width;
+                        frm.Width = frm.Width + pixels;
+                        changed = true;
                     }
                     else
                         if (frm.ClientSize.Width > maxright + lmargin)
                     {
-                        db = frm.ClientSize.Width - maxright - lmargin;
-                        frm.Width = frm.Width - db;
-                        an = true;
+                        pixels = frm.ClientSize.Width - maxright - lmargin;
+                        frm.Width = frm.Width - pixels;
+                        changed = true;
                     }
                     if (frm.ClientSize.Height < maxbottom + tmargin)
                     {
-                        db = maxbottom + tmargin - frm.ClientSize.Height;
-                        frm.Height = frm.Height + db;
-                        an = true;
+                        pixels = maxbottom + tmargin - frm.ClientSize.Height;
+                        frm.Height = frm.Height + pixels;
+                        changed = true;
                     }
                     else
                         if (frm.ClientSize.Height > maxbottom + tmargin)
                     {
-                        db = frm.ClientSize.Height - maxbottom - tmargin;
-                        frm.Height = frm.Height - db;
-                        an = true;
+                        pixels = frm.ClientSize.Height - maxbottom - tmargin;
+                        frm.Height = frm.Height - pixels;
+                        changed = true;
                     }
                     // When no side had to change, the first pass already fits and the second pass
                     // is skipped.
-                    if (!an)
+                    if (!changed)
                         break;
                 }
                 else
                     break;
-                g1++;
+                ncycles++;
             }
 
         }
