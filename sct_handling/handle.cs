@@ -7,7 +7,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using System.Runtime.InteropServices;
-using static sct_handling.handle;
 
 namespace sct_handling
 {
@@ -112,7 +111,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			}
 			current_pos = current_pos + len_num;
 
-			byte current_byte = raw_data[current_pos];
 			current_pos++;
 			get_length_info(raw_data, current_pos, out len_num, out len_val);
 			if (len_num == -1)
@@ -239,7 +237,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				tbs = null;
 				verif_me = null;
 				issuer_pbk_hash = null;
-				tbs = null;
 			}
 		}
 
@@ -258,9 +255,7 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return;
 			}
 
-			byte b0 = b[pos];
-			b0 = (byte)(b0 ^ 0x80);
-			num = (int)b0;
+			num = first_byte ^ 0x80;
 
 			// The long-form count byte and all its length bytes must fit in the buffer. Counts
 			// above 4 leave len at 0.
@@ -278,23 +273,23 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			else if (num == 2)
 			{
 				int b1 = b[pos + 1];
-				first_byte = b[pos + 2];
-				len = (int)((b1 << 8) | first_byte);
+				int b0 = b[pos + 2];
+				len = (b1 << 8) | b0;
 			}
 			else if (num == 3)
 			{
 				int b2 = b[pos + 1];
 				int b1 = b[pos + 2];
-				first_byte = b[pos + 3];
-				len =  (int)((b2 << 16) | (b1 << 8) | first_byte);
+				int b0 = b[pos + 3];
+				len = (b2 << 16) | (b1 << 8) | b0;
 			}
 			else if (num == 4)
 			{
 				int b3 = b[pos + 1];
 				int b2 = b[pos + 2];
 				int b1 = b[pos + 3];
-				first_byte = b[pos + 4];
-				len = (int)((b3 << 24) | (b2 << 16) | (b1 << 8) | first_byte);
+				int b0 = b[pos + 4];
+				len = (b3 << 24) | (b2 << 16) | (b1 << 8) | b0;
 			}
 
 			// From here num is the number of bytes after the tag taken by the length field (1 +
@@ -371,15 +366,12 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			byte[] seq;
 			seq = new byte[len_val];
 			Array.Copy(sct, pos, seq, 0, seq.Length);
-			pos = 0;
 			// The first two bytes are the total list length. Each SCT then follows as a 2-byte
 			// big-endian length and its body, until the inner buffer is consumed.
-			byte first_byte = seq[0];
-			byte second_byte = seq[1];
 			pos = 2;
 			do
 			{
-				int unit_len = (((int)seq[pos] << 8) | ((int)seq[pos + 1]));
+				int unit_len = (seq[pos] << 8) | seq[pos + 1];
 				pos = pos + 2;
 				byte[] unit = new byte[unit_len];
 				Array.Copy(seq, pos, unit, 0, unit_len);
@@ -417,7 +409,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return false;
 			}
 			byte[] bloba = new byte[3 * pem.Length];
-			x = 0;
 			res = 0;
 			blob_len = 0;
 			byte[] pbk_in_der = System.Text.Encoding.ASCII.GetBytes(pem);
@@ -462,7 +453,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 		private string downl_loglist(out string error)
 		{
 			WebClient webclient = new WebClient();
-			SHA256Managed sha256 = new SHA256Managed();
 			string data_url = "https://www.gstatic.com/ct/log_list/v3/log_list.json";
 
 			string signature_url = "https://www.gstatic.com/ct/log_list/v3/log_list.sig";
@@ -601,11 +591,11 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			n2 = mylist.operators.Count();
 			for (operator_ind = 0; operator_ind < n2; operator_ind++)
 			{
-				int notgudcount;
+				int log_ind;
 				Log[] logs = mylist.operators[operator_ind].logs;
 				TiledlLog[] tiled_logs = mylist.operators[operator_ind].tiled_logs;
 				int n1 = logs.Count();
-				for (notgudcount = 0; notgudcount < n1; notgudcount++)
+				for (log_ind = 0; log_ind < n1; log_ind++)
 				{
 					log_data_1_st logdata;
 					logdata.operator_ind = operator_ind;
@@ -616,25 +606,25 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 					logdata.is_retired = true;
 					logdata.key = "";
 					logdata.log_id = "";
-					logdata.description = logs[notgudcount].description;
-					logdata.key = logs[notgudcount].key;
+					logdata.description = logs[log_ind].description;
+					logdata.key = logs[log_ind].key;
 					// Logs whose key is not a P-256 key in the expected 91-byte form are dropped
 					// from the list; error keeps the last failure text.
 					if (import_p256_ecdsa_key(logdata.key, out error) == null)
 					{
 						continue;
 					}
-					logdata.log_id = logs[notgudcount].log_id;
+					logdata.log_id = logs[log_ind].log_id;
 
 					// The state checks run in this order, so the first non-null state wins. A log
 					// with no known state keeps the defaults retired=true and readonly=true.
-					if (logs[notgudcount].state.readonlyx != null)
+					if (logs[log_ind].state.readonlyx != null)
 					{
 						logdata.is_retired = false;
 						logdata.is_readonly = true;
-						if (logs[notgudcount].state.readonlyx.timestamp != null)
+						if (logs[log_ind].state.readonlyx.timestamp != null)
 						{
-							logdata.start_inclusive = logs[notgudcount].state.readonlyx.timestamp;
+							logdata.start_inclusive = logs[log_ind].state.readonlyx.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -643,13 +633,13 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					else if (logs[notgudcount].state.qualified != null)
+					else if (logs[log_ind].state.qualified != null)
 					{
 						logdata.is_retired = false;
 						logdata.is_readonly = false;
-						if (logs[notgudcount].state.qualified.timestamp != null)
+						if (logs[log_ind].state.qualified.timestamp != null)
 						{
-							logdata.start_inclusive = logs[notgudcount].state.qualified.timestamp;
+							logdata.start_inclusive = logs[log_ind].state.qualified.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -658,13 +648,13 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					else if (logs[notgudcount].state.usable != null)
+					else if (logs[log_ind].state.usable != null)
 					{
 						logdata.is_retired = false;
 						logdata.is_readonly = false;
-						if (logs[notgudcount].state.usable.timestamp != null)
+						if (logs[log_ind].state.usable.timestamp != null)
 						{
-							logdata.start_inclusive = logs[notgudcount].state.usable.timestamp;
+							logdata.start_inclusive = logs[log_ind].state.usable.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -673,13 +663,13 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					else if (logs[notgudcount].state.retired != null)
+					else if (logs[log_ind].state.retired != null)
 					{
 						logdata.is_retired = true;
 						logdata.is_readonly = false;
-						if (logs[notgudcount].state.retired.timestamp != null)
+						if (logs[log_ind].state.retired.timestamp != null)
 						{
-							logdata.start_inclusive = logs[notgudcount].state.retired.timestamp;
+							logdata.start_inclusive = logs[log_ind].state.retired.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -690,17 +680,16 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 					}
 					// Only active (usable or qualified) logs take the temporal interval,
 					// overriding the state timestamp window.
-					if (!logdata.is_retired && !logdata.is_readonly && (logs[notgudcount].temporal_interval != null))
+					if (!logdata.is_retired && !logdata.is_readonly && (logs[log_ind].temporal_interval != null))
 					{
-						logdata.start_inclusive = logs[notgudcount].temporal_interval.start_inclusive;
-						logdata.end_exclusive = logs[notgudcount].temporal_interval.end_exclusive;
+						logdata.start_inclusive = logs[log_ind].temporal_interval.start_inclusive;
+						logdata.end_exclusive = logs[log_ind].temporal_interval.end_exclusive;
 					}
 					mylgs.Add(logdata);
 				}
 
-				tiled_logs = mylist.operators[operator_ind].tiled_logs;
 				n1 = tiled_logs.Count();
-				for (notgudcount = 0; notgudcount < n1; notgudcount++)
+				for (log_ind = 0; log_ind < n1; log_ind++)
 				{
 					log_data_1_st logdata;
 					logdata.operator_ind = operator_ind;
@@ -711,20 +700,20 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 					logdata.is_retired = true;
 					logdata.key = "";
 					logdata.log_id = "";
-					logdata.description = tiled_logs[notgudcount].description;
-					logdata.key = tiled_logs[notgudcount].key;
+					logdata.description = tiled_logs[log_ind].description;
+					logdata.key = tiled_logs[log_ind].key;
 					if (import_p256_ecdsa_key(logdata.key, out error) == null)
 					{
 						continue;
 					}
-					logdata.log_id = tiled_logs[notgudcount].log_id;
-					if (tiled_logs[notgudcount].state.readonlyx != null)
+					logdata.log_id = tiled_logs[log_ind].log_id;
+					if (tiled_logs[log_ind].state.readonlyx != null)
 					{
 						logdata.is_retired = false;
 						logdata.is_readonly = true;
-						if (tiled_logs[notgudcount].state.readonlyx.timestamp != null)
+						if (tiled_logs[log_ind].state.readonlyx.timestamp != null)
 						{
-							logdata.start_inclusive = tiled_logs[notgudcount].state.readonlyx.timestamp;
+							logdata.start_inclusive = tiled_logs[log_ind].state.readonlyx.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -733,13 +722,13 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					else if (tiled_logs[notgudcount].state.qualified != null)
+					else if (tiled_logs[log_ind].state.qualified != null)
 					{
 						logdata.is_retired = false;
 						logdata.is_readonly = false;
-						if (tiled_logs[notgudcount].state.qualified.timestamp != null)
+						if (tiled_logs[log_ind].state.qualified.timestamp != null)
 						{
-							logdata.start_inclusive = tiled_logs[notgudcount].state.qualified.timestamp;
+							logdata.start_inclusive = tiled_logs[log_ind].state.qualified.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -748,13 +737,13 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					else if (tiled_logs[notgudcount].state.usable != null)
+					else if (tiled_logs[log_ind].state.usable != null)
 					{
 						logdata.is_retired = false;
 						logdata.is_readonly = false;
-						if (tiled_logs[notgudcount].state.usable.timestamp != null)
+						if (tiled_logs[log_ind].state.usable.timestamp != null)
 						{
-							logdata.start_inclusive = tiled_logs[notgudcount].state.usable.timestamp;
+							logdata.start_inclusive = tiled_logs[log_ind].state.usable.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -763,13 +752,13 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					else if (tiled_logs[notgudcount].state.retired != null)
+					else if (tiled_logs[log_ind].state.retired != null)
 					{
 						logdata.is_retired = true;
 						logdata.is_readonly = false;
-						if (tiled_logs[notgudcount].state.retired.timestamp != null)
+						if (tiled_logs[log_ind].state.retired.timestamp != null)
 						{
-							logdata.start_inclusive = tiled_logs[notgudcount].state.retired.timestamp;
+							logdata.start_inclusive = tiled_logs[log_ind].state.retired.timestamp;
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 						else
@@ -778,10 +767,10 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							logdata.end_exclusive = "2099-01-01T00:00:00Z";
 						}
 					}
-					if (!logdata.is_retired && !logdata.is_readonly && (tiled_logs[notgudcount].temporal_interval != null))
+					if (!logdata.is_retired && !logdata.is_readonly && (tiled_logs[log_ind].temporal_interval != null))
 					{
-						logdata.start_inclusive = tiled_logs[notgudcount].temporal_interval.start_inclusive;
-						logdata.end_exclusive = tiled_logs[notgudcount].temporal_interval.end_exclusive;
+						logdata.start_inclusive = tiled_logs[log_ind].temporal_interval.start_inclusive;
+						logdata.end_exclusive = tiled_logs[log_ind].temporal_interval.end_exclusive;
 					}
 					mylgs.Add(logdata);
 				}
@@ -804,11 +793,10 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return false;
 			}
 
-			int n1 = mylgs.Count;
 			int n2;
 			n2 = mylgs.Count;
 			bool found = false;
-			for (n1 = 0; n1 < n2; n1++)
+			for (int n1 = 0; n1 < n2; n1++)
 			{
 				if (mylgs[n1].log_id == logid)
 				{
@@ -868,7 +856,7 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return false;
 			}
 
-			int bin_gudidx;
+			int logdata_ind;
 			pos++;
 	
 			byte[] id = new byte[32];
@@ -876,23 +864,22 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			pos = pos + 32;
 			vme.logid_b64str = Convert.ToBase64String(id);
 
-			bool found_loglpbk = false;
-			object lockThis = @global.logdata_lock;
-			lock (lockThis)
+			bool found_logpbk = false;
+			lock (@global.logdata_lock)
 			{
-				found_loglpbk = @global.map_logids.TryGetValue(vme.logid_b64str, out bin_gudidx);
-				if (found_loglpbk)
+				found_logpbk = @global.map_logids.TryGetValue(vme.logid_b64str, out logdata_ind);
+				if (found_logpbk)
 				{
-					vme.logpbk_b64str = @global.logdata[bin_gudidx].key;
-					vme.description = @global.logdata[bin_gudidx].description;
-					vme.is_retired = @global.logdata[bin_gudidx].is_retired;
-					vme.is_readonly = @global.logdata[bin_gudidx].is_readonly;
-					vme.start_inclusive = @global.logdata[bin_gudidx].start_inclusive;
-					vme.end_exclusive = @global.logdata[bin_gudidx].end_exclusive;
+					vme.logpbk_b64str = @global.logdata[logdata_ind].key;
+					vme.description = @global.logdata[logdata_ind].description;
+					vme.is_retired = @global.logdata[logdata_ind].is_retired;
+					vme.is_readonly = @global.logdata[logdata_ind].is_readonly;
+					vme.start_inclusive = @global.logdata[logdata_ind].start_inclusive;
+					vme.end_exclusive = @global.logdata[logdata_ind].end_exclusive;
 				}
 			}
 
-			if (!found_loglpbk)
+			if (!found_logpbk)
 			{
 				bool try_logid_dload = false;
 				// The official list is fetched at most once per 24 hours for unknown log ids. A
@@ -943,8 +930,7 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 								// newer than the one in use, so an older copy never overwrites it.
 								if (dt > @global.cur_logdata_created)
 								{
-									lockThis = @global.logdata_lock;
-									lock (lockThis)
+									lock (@global.logdata_lock)
 									{
 										// build_logdata clears and refills map_logids while
 										// holding logdata_lock, so readers under the lock never
@@ -970,13 +956,12 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 							vme.error = error_str + ". Get newest release of Endcryptor.";
 						}
 						vme.is_retired = false;
-							vme.is_readonly = false;
-							vme.ready_for_validation = false;
+						vme.is_readonly = false;
+						vme.ready_for_validation = false;
 						return false;
 					}
 					DateTime dt0 = DateTime.Parse(s4);
-					lockThis = @global.logdata_lock;
-					lock (lockThis)
+					lock (@global.logdata_lock)
 					{
 						if (dt0 > @global.cur_logdata_created)
 						{
@@ -992,14 +977,14 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 						}
 						// The lookup is repeated under the lock after a possible rebuild, since
 						// indices from before the rebuild are no longer valid.
-						if (@global.map_logids.TryGetValue(vme.logid_b64str, out bin_gudidx))
+						if (@global.map_logids.TryGetValue(vme.logid_b64str, out logdata_ind))
 						{
-							vme.logpbk_b64str = @global.logdata[bin_gudidx].key;
-							vme.description = @global.logdata[bin_gudidx].description;
-							vme.is_retired = @global.logdata[bin_gudidx].is_retired;
-							vme.is_readonly = @global.logdata[bin_gudidx].is_readonly;
-							vme.start_inclusive = @global.logdata[bin_gudidx].start_inclusive;
-							vme.end_exclusive = @global.logdata[bin_gudidx].end_exclusive;
+							vme.logpbk_b64str = @global.logdata[logdata_ind].key;
+							vme.description = @global.logdata[logdata_ind].description;
+							vme.is_retired = @global.logdata[logdata_ind].is_retired;
+							vme.is_readonly = @global.logdata[logdata_ind].is_readonly;
+							vme.start_inclusive = @global.logdata[logdata_ind].start_inclusive;
+							vme.end_exclusive = @global.logdata[logdata_ind].end_exclusive;
 						}
 						else
 						{
@@ -1013,12 +998,10 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				}
 				else
 				{
-					{
-						vme.error = "The reguired log id is not in the official log list.";
-						vme.is_retired = false;
-						vme.is_readonly = false;
-						vme.ready_for_validation = false;
-					}
+					vme.error = "The reguired log id is not in the official log list.";
+					vme.is_retired = false;
+					vme.is_readonly = false;
+					vme.ready_for_validation = false;
 					return false;
 				}
 			}
@@ -1026,11 +1009,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			vme.timestamp = new byte[8];
 			Array.Copy(b, pos, vme.timestamp, 0, 8);
 			pos = pos + 8;
-			byte[] stmp1 = new byte[8];
-			vme.timestamp.CopyTo(stmp1, 0);
-			// stmp1 is a little-endian copy of the big-endian millisecond timestamp; the signed
-			// data uses vme.timestamp unchanged.
-			Array.Reverse(stmp1);
 			vme.ct_extensions =new  byte[2];
 			Array.Copy(b, pos, vme.ct_extensions, 0, 2);
 			pos = pos + 2;
@@ -1042,15 +1020,15 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				vme.ready_for_validation = false;
 				return false;
 			}
-			vme.sigA = b[pos];
-			pos++;
 			vme.hashA = b[pos];
+			pos++;
+			vme.sigA = b[pos];
 			pos++;
 			int sig_len;
 			sig_len = ((b[pos] << 8) | b[pos + 1]);
-			// The TLS codes 4 (ecdsa) and 3 (sha256) are the only algorithm pair accepted.
+			// The TLS codes 4 (sha256) and 3 (ecdsa) are the only algorithm pair accepted.
 			// RSA-signed SCTs fall through to the unsupported error.
-			if ((vme.sigA == 0x04) && (vme.hashA == 0x03 ))
+			if ((vme.hashA == 0x04) && (vme.sigA == 0x03 ))
 			{
 				byte[] sig_ser = new byte[sig_len];
 				Array.Copy(b, pos + 2, sig_ser, 0, sig_len);
@@ -1116,7 +1094,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			}
 			pos = pos + len_num;
 			int seq_pos = pos;
-			int ext_ind = 0;
 			do
 			{
 				int pos2;
@@ -1124,7 +1101,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				{
 					return null;
 				}
-				ext_ind++;
 				sctdata_pos = pos;
 				get_length_info(b, pos + 1, out len_num, out len_val);
 				if (len_num == -1)
@@ -1153,20 +1129,20 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 						(b[sct_extval_pos + 5] == 0x01))
 						)
 					{
-						bool oidokif = true;
+						bool oid_ok = true;
 						pos2 = sct_extval_pos + 6;
 						for (int i1 = 5; i1 < oid_der.Length; i1++)
 						{
 
 							if (oid_der[i1] != b[pos2])
 							{
-								oidokif = false;
+								oid_ok = false;
 								break;
 							}
 							pos2++;
 						}
 
-						if (oidokif)
+						if (oid_ok)
 						{
 							found_sct = true;
 							break;
@@ -1243,7 +1219,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			}
 			current_pos = current_pos + len_num;
 
-			byte current_byte = raw_data[current_pos];
 			int start_off = current_pos;
 			current_pos++;
 			get_length_info(raw_data, current_pos, out len_num, out len_val);
@@ -1343,16 +1318,16 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			// Between subjectPublicKeyInfo and the [3] extensions there can be at most two
 			// optional fields (issuer/subject unique IDs). Reaching a third non-A3 element gives
 			// up.
-			byte certalg = raw_data[current_pos];
-			int tmpctr = 0;
+			byte tag = raw_data[current_pos];
+			int n_skipped = 0;
 			while (true)
 			{
-				if (certalg == 0xA3)
+				if (tag == 0xA3)
 				{
 					break;
 				}
-				tmpctr++;
-				if (tmpctr == 3)
+				n_skipped++;
+				if (n_skipped == 3)
 				{
 					return null;
 				}
@@ -1363,9 +1338,9 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 					return null;
 				}
 				current_pos = current_pos + len_num + len_val;
-				certalg = raw_data[current_pos];
+				tag = raw_data[current_pos];
 			}
-			if (certalg == 0xA3)
+			if (tag == 0xA3)
 			{
 				int seq_num;
 				int seq_val;
@@ -1433,29 +1408,22 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			}
 			if (tlen <= 0xffff)
 			{
-				int tlen1 = tlen;
-				uint tlen2 = (uint)(tlen1 & 0xff);
-				uint tlen3 = (uint)(tlen1 >> 8);
 				new_b = new byte[b.Length + 4];
 				new_b[0] = tag_prefix;
 				new_b[1] = 0x82;
-				new_b[2] = (byte)tlen3;
-				new_b[3] = (byte)tlen2;
+				new_b[2] = (byte)(tlen >> 8);
+				new_b[3] = (byte)tlen;
 				b.CopyTo(new_b, 4);
 				return new_b;
 			}
 			if (tlen <= 0xffffff)
 			{
-				int tlen1 = tlen;
-				uint tlen2 = (uint)(tlen1 & 0xff);
-				uint tlen3 = (uint)((tlen1 >> 8) & 0xff);
-				uint tlen4 = (uint)((tlen1 >> 16) & 0xff);
 				new_b = new byte[b.Length + 5];
 				new_b[0] = tag_prefix;
 				new_b[1] = 0x83;
-				new_b[2] = (byte)tlen4;
-				new_b[3] = (byte)tlen3;
-				new_b[4] = (byte)tlen2;
+				new_b[2] = (byte)(tlen >> 16);
+				new_b[3] = (byte)(tlen >> 8);
+				new_b[4] = (byte)tlen;
 				b.CopyTo(new_b, 5);
 				return new_b;
 			}
@@ -1466,8 +1434,8 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				byte[] b,
 				out byte[] rs)
 		{
-			int r1_len;
-			int r2_len;
+			int r_len;
+			int s_len;
 			// rs is always 64 bytes: r in bytes 0..31 and s in bytes 32..63, the layout ECDsaCng
 			// expects.
 			rs = new byte[64];
@@ -1489,7 +1457,7 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return false;
 			}
 			pos++;
-			get_length_info(b, pos, out len_num, out r1_len);
+			get_length_info(b, pos, out len_num, out r_len);
 			// Each integer takes at most 32 bytes, or 33 with a leading sign-padding zero that is
 			// skipped. A shorter integer, whose leading zero bytes DER drops, is left-padded with
 			// zeros.
@@ -1498,11 +1466,11 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 				return false;
 			}
 			pos = pos + len_num;
-			if (r1_len <= 32)
+			if (r_len <= 32)
 			{
-				Array.Copy(b, pos, rs, 32 - r1_len, r1_len);
+				Array.Copy(b, pos, rs, 32 - r_len, r_len);
 			}
-			else if (r1_len == 33)
+			else if (r_len == 33)
 			{
 				Array.Copy(b, pos + 1, rs, 0, 32);
 			}
@@ -1510,24 +1478,24 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			{
 				return false;
 			}
-			pos = pos + r1_len;
+			pos = pos + r_len;
 
 			if (b[pos] != 0x02)
 			{
 				return false;
 			}
 			pos++;
-			get_length_info(b, pos, out len_num, out r2_len);
+			get_length_info(b, pos, out len_num, out s_len);
 			if (len_num == -1)
 			{
 				return false;
 			}
 			pos = pos + len_num;
-			if (r2_len <= 32)
+			if (s_len <= 32)
 			{
-				Array.Copy(b, pos, rs, 64 - r2_len, r2_len);
+				Array.Copy(b, pos, rs, 64 - s_len, s_len);
 			}
-			else if (r2_len == 33)
+			else if (s_len == 33)
 			{
 				Array.Copy(b, pos + 1, rs, 32, 32);
 			}
@@ -1780,9 +1748,9 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 					}
 					// VerifyData hashes tbi[0..pos) itself; with a P-256 CngKey the sig_rs
 					// argument must be raw r||s of 64 bytes, not DER.
-					bool ishmacok = ecdsacng.VerifyData(tbi, 0, pos, verifme[loopi].sig_rs);
-					verifme[loopi].is_valid = ishmacok;
-					if (ishmacok)
+					bool is_sig_ok = ecdsacng.VerifyData(tbi, 0, pos, verifme[loopi].sig_rs);
+					verifme[loopi].is_valid = is_sig_ok;
+					if (is_sig_ok)
 					{
 						numok++;
 					}
@@ -1794,10 +1762,6 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 
 				}
 			}
-		}
-
-		public handle()
-		{
 		}
 	}
 }
