@@ -39,10 +39,8 @@ namespace eimgv
 		public static readonly Guid guid_downloads=new Guid(0x374DE290,0x123F,0x4565,0x91,0x64,0x39,0xC4,0x92,0x5E,0x46,0x7B);
 		public static readonly Guid guid_pictures=new Guid(0x33E28130,0x4E1E,0x4676,0x83,0x5A,0x98,0x39,0x5C,0x3B,0xC3,0xBB);
 		public static Dictionary<knownfolder,Guid> guids=null;
-		// ST0 -----------------------------------------------------------------
 		[DllImport("user32.dll")]
 		internal static extern int GetDpiForWindow(IntPtr hWnd);
-		// ST1 -----------------------------------------------------------------
 		[DllImport("ehelper.dll",CharSet=CharSet.Ansi,CallingConvention=CallingConvention.Cdecl)]
 		public static extern int dohelper(int opt,byte[] ar1,int lenar1,
 			out int ans1,
@@ -55,7 +53,7 @@ namespace eimgv
 		private static float get_rect_scaling(Form frm)
 		{
 			int zeroint;
-			byte[] zerobytes=new byte[4];
+			byte[] ansbytes=new byte[4];
 			int ansint;
 			byte[] hbuffer;
 			hbuffer=BitConverter.GetBytes(frm.Handle.ToInt64());
@@ -64,12 +62,11 @@ namespace eimgv
 				hbuffer, 0,
 				out zeroint,
 				0,
-				zerobytes, 4,
+				ansbytes, 4,
 				out ansint
 			);
-			return(BitConverter.ToSingle(zerobytes,0));
+			return(BitConverter.ToSingle(ansbytes,0));
 		}
-		// ST3 -----------------------------------------------------------------
 		public static byte[] sha3_256(byte[] inp)
 		{
 			int zeroint;
@@ -100,7 +97,6 @@ namespace eimgv
 			int n_cpos;
 			int xpos;
 			float rect_scaling;
-			float myscale;
 			// GetDpiForWindow returns 96 both at 100% and when the process is not per-monitor
 			// aware, so 96 falls back to the helper-reported scale; other values become a factor,
 			// e.g. 144 gives 1.5.
@@ -118,13 +114,11 @@ namespace eimgv
 			{
 				rect_scaling*=global.myscale;
 			}
-			myscale=rect_scaling;
-			cur_scale=myscale;
+			cur_scale=rect_scaling;
 			// Font size is 12 points times the scale, rounded: scale 1.25 gives 15.
-			int vfsz=(int)Math.Round(myscale*120/10);
+			int vfsz=(int)Math.Round(rect_scaling*120/10);
 			Font csfont=new Font("Verdana",vfsz);
 			frm.Font=csfont;
-			Font lilfont=new Font("Verdana",vfsz);
 			int basewidth;
 			int baseheight;
 			// A zero saved width means no saved layout, so design sizes are scaled; a saved layout
@@ -326,13 +320,10 @@ namespace eimgv
 		{
 			// The picture-name map is recreated on every call of this dialog's layout.
 			mappic2ind=new Dictionary<string,int>();
-			Size newsz=new Size(0,0);
 			int i;
 			int n_cpos;
 			int xpos;
-			int iwidth=0;
 			float rect_scaling;
-			float myscale;
 			rect_scaling=GetDpiForWindow(frm.Handle);
 			if (rect_scaling==96)	// got win10 _rect_ scaling
 			{
@@ -346,13 +337,10 @@ namespace eimgv
 			{
 				rect_scaling*=global.myscale;
 			}
-			myscale=rect_scaling;
-			cur_scale=myscale;
-			iwidth=0;
-			newsz=new Size(iwidth,iwidth);
+			cur_scale=rect_scaling;
 			// Unlike adjust_size_2, this size is floored: scale 1.25 still gives 15, but 1.3 gives
 			// 15 rather than 16.
-			int vfsz=(int)Math.Floor(myscale*120/10);
+			int vfsz=(int)Math.Floor(rect_scaling*120/10);
 			Font csfont=new Font("Verdana",vfsz);
 			frm.Font=csfont;
 			// deal with images
@@ -528,9 +516,7 @@ namespace eimgv
 		// -------------
 		private static string getpath(knownfolder knownfolder)
 		{
-			string ans;
-			ans=SHGetKnownFolderPath(guids[knownfolder],0);
-			return(ans);
+			return(SHGetKnownFolderPath(guids[knownfolder],0));
 		}
 		/// <summary>
 		/// Must run before getpath, since the lookup reads guids; SHGetKnownFolderPath throws on
@@ -593,40 +579,40 @@ namespace eimgv
 		public static void get_pics(byte[] bt)
 		{
 			string name;
-			int a,angloc;
+			int pos,tail_len;
 			int datalen;
-			float fltval;
+			float scale;
 			mapscale2ind=new Dictionary<float, int>();
 			pngs=new List<pngs_st>();
-			angloc=21520;
+			tail_len=21520;
 			int textl;
-			// Reading stops once the cursor passes the length minus angloc minus one, so the last
-			// angloc bytes of the bundle are never parsed as entries.
-			int jusave=bt.Length-angloc-1;
-			a=0;
+			// Reading stops once the cursor passes the length minus tail_len minus one, so the last
+			// tail_len bytes of the bundle are never parsed as entries.
+			int end_pos=bt.Length-tail_len-1;
+			pos=0;
 			do
 			{
 				// Each entry is a 4-byte name length, the UTF-8 name, then repeated (4-byte scale
 				// float, 4-byte data length, data) records ending in a 4-byte zero.
-				textl=BitConverter.ToInt32(bt,a);
-				a=a+4;
-				name=Encoding.UTF8.GetString(bt,a,textl);
-				a=a+textl;
+				textl=BitConverter.ToInt32(bt,pos);
+				pos=pos+4;
+				name=Encoding.UTF8.GetString(bt,pos,textl);
+				pos=pos+textl;
 				for (;;)
 				{
 					// The same 4 bytes are read first as an int to test for the zero terminator
 					// and then reread as the float scale, so a scale whose bits are all zero would
 					// end the record list.
-					datalen=BitConverter.ToInt32(bt,a);
+					datalen=BitConverter.ToInt32(bt,pos);
 					if (datalen==0)
 					{
-						a=a+4;
+						pos=pos+4;
 						break;
 					}
-					fltval=BitConverter.ToSingle(bt,a);
-					a=a+4;
-					datalen=BitConverter.ToInt32(bt,a);
-					a=a+4;
+					scale=BitConverter.ToSingle(bt,pos);
+					pos=pos+4;
+					datalen=BitConverter.ToInt32(bt,pos);
+					pos=pos+4;
 					// Entries whose name is not in validpics are still stepped over by datalen so
 					// the cursor stays aligned; validpics must be set before this runs.
 					if (validpics.ContainsKey(name))
@@ -634,12 +620,12 @@ namespace eimgv
 						imga_st img=new imga_st();
 						img.n=name;
 						img.d=new byte[datalen];
-						Array.Copy(bt,a,img.d,0,datalen);
-						store_img(fltval,img);
+						Array.Copy(bt,pos,img.d,0,datalen);
+						store_img(scale,img);
 					}
-					a=a+datalen;
+					pos=pos+datalen;
 				}
-				if (a>jusave)
+				if (pos>end_pos)
 				{
 					break;
 				}
@@ -685,13 +671,13 @@ namespace eimgv
 				return(null);
 			}
 		}
-		public static void make_imglist(float scale,out ImageList xi)
+		public static void make_imglist(float scale,out ImageList imglist)
 		{
 			int n_pngs=pngs.Count;
 			int atind=-1;
 			bool got_it=false;
 			int i,ni;
-			xi=null;
+			imglist=null;
 			// Picks the exact scale, else the largest stored scale below it, else the first entry
 			// if even that is larger; if every stored scale is smaller, the last one is used. With
 			// scales 1, 1.5, 2 and a request of 1.75, index 1 (1.5) is chosen.
@@ -728,7 +714,7 @@ namespace eimgv
 			pngnames["Refresh"]=9;
 			// done that... now the images
 			bool ext2ind_ok=(ext2ind.Count==pngnames.Count);
-			int wantvar;
+			int img_ind;
 			ni=pngs[atind].imgs.Count;
 			for (i=0;i<ni;i++)
 			{
@@ -739,18 +725,18 @@ namespace eimgv
 					if (got_it==false)
 					{
 						got_it=true;
-						xi=new ImageList();
+						imglist=new ImageList();
 						// The list takes its size from the first matching image, so every image at
 						// this scale is expected to share that size.
-						xi.ImageSize=img.Size;
+						imglist.ImageSize=img.Size;
 					}
 					// The stream stays open while the image lives: GDI+ reads it again when the
 					// image list draws the image, which may be after this method returns.
-					xi.Images.Add(img);
-					wantvar=xi.Images.Count-1;
+					imglist.Images.Add(img);
+					img_ind=imglist.Images.Count-1;
 					if (ext2ind_ok==false)
 					{
-						ext2ind.Add(pngs[atind].imgs[i].n,wantvar);
+						ext2ind.Add(pngs[atind].imgs[i].n,img_ind);
 					}
 				}
 			}

@@ -21,7 +21,7 @@ namespace sct_handling
         public string name { get; set; }
         public string[] email { get; set; }
         public Log[] logs { get; set; }
-        public TiledlLog[] tiled_logs { get; set; }
+        public TiledLog[] tiled_logs { get; set; }
     }
 
     public class Log
@@ -39,7 +39,7 @@ namespace sct_handling
         public Temporal_Interval temporal_interval { get; set; }
     }
 
-    public class TiledlLog
+    public class TiledLog
     {
         public string description { get; set; }
         public string submission_url { get; set; }

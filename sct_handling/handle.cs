@@ -593,7 +593,7 @@ K0RlqbFDl2JXMBquwlQpm8u5wrsic1ksIv9z8x9zh4PJqNpCah0ciemI3YGRQqSe
 			{
 				int log_ind;
 				Log[] logs = mylist.operators[operator_ind].logs;
-				TiledlLog[] tiled_logs = mylist.operators[operator_ind].tiled_logs;
+				TiledLog[] tiled_logs = mylist.operators[operator_ind].tiled_logs;
 				int n1 = logs.Count();
 				for (log_ind = 0; log_ind < n1; log_ind++)
 				{
